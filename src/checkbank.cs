@@ -41,6 +41,7 @@ namespace JalriZo {
             return str;
         }
     }
+    public delegate void PCBConnectionEventHandler(object sender, PCBConnectionArgs e);
     /// <summary>
     /// Carries a connection return code and its description to PCBConnectionEvent handlers.
     /// </summary>
