@@ -23,7 +23,7 @@ namespace JalriZo {
                 // The first table shows at once, while the combo box still has no selection.
                 this.dataGridView1.DataSource = this.DS.Tables[0];
             }
-            if (this.DS.Tables.Count == 2) {
+            if (this.DS.Tables.Count >= 2) {
                 this.comboBox1.Items.Add(this.DS.Tables[1].TableName);
             }
         }

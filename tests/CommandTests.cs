@@ -22,6 +22,20 @@ namespace JalriZo.Tests {
         }
 
         [Fact]
+        public void ThreeTablesListOnlyTheFirstTwo() {
+            DataSet DS = new DataSet();
+            DS.Tables.Add("Accounts");
+            DS.Tables.Add("Entries");
+            DS.Tables.Add("Banks");
+            using (FormCommand Form = new FormCommand(DS, "Command.xml")) {
+                ComboBox Combo = (ComboBox)Form.Controls["comboBox1"];
+                Assert.Equal(new object[] { "Accounts", "Entries" }, Combo.Items.Cast<object>());
+                Combo.SelectedIndex = 1;
+                Assert.Same(DS.Tables[1], ((DataGridView)Form.Controls["dataGridView1"]).DataSource);
+            }
+        }
+
+        [Fact]
         public void EmptyDataSetListsNothing() {
             using (FormCommand Form = new FormCommand(new DataSet(), "")) {
                 Assert.Empty(((ComboBox)Form.Controls["comboBox1"]).Items);
