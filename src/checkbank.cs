@@ -16,6 +16,9 @@ namespace JalriZo {
             icon.Visible = true;
             icon.BalloonTipText = "3-ჯერ არასწორი მომხამრებლის ან პაროლის მითითების შემდეგ მომხმარებელი დროებით იბლოკება. განბლოკვა ხდება ერთი საათის შემდეგ.\r\nIn case user enters wrong user name or password more than 3 times he/she is blocked. Unblock period is one hour.";
             icon.BalloonTipTitle = "DORVOTRO Communicator";
+            // The icon only carries the balloon, so it leaves the tray once the balloon is gone.
+            icon.BalloonTipClosed += delegate { container.Dispose(); };
+            icon.BalloonTipClicked += delegate { container.Dispose(); };
             // 0x3e8 is 1000 milliseconds.
             icon.ShowBalloonTip(0x3e8);
         }
@@ -23,8 +26,7 @@ namespace JalriZo {
     public class Communation {
         public event PCBConnectionEventHandler PCBConnectionEvent;
         protected virtual void OnPCBConnection(PCBConnectionArgs e) {
-            // There is no null check, so this call throws when no handler is subscribed.
-            this.PCBConnectionEvent(this, e);
+            this.PCBConnectionEvent?.Invoke(this, e);
         }
 
         public string GetRegistry(string ValueName, string DefaultValue = "", bool CreateIfNotExists = false) {

@@ -36,6 +36,7 @@ namespace JalriZo.Tests {
         public void PCBConnectionEventHandsOnCodeAndDescription() {
             RaisingCommunation Comm = new RaisingCommunation();
             PCBConnectionArgs Got = null;
+            Comm.Raise(new PCBConnectionArgs(1, "no handler yet"));
             Comm.PCBConnectionEvent += (sender, e) => Got = e;
             Comm.Raise(new PCBConnectionArgs(7, "refused"));
             Assert.Equal(7, Got.RetCode);
