@@ -19,8 +19,7 @@ namespace JalriZo {
             // The icon only carries the balloon, so it leaves the tray once the balloon is gone.
             icon.BalloonTipClosed += delegate { container.Dispose(); };
             icon.BalloonTipClicked += delegate { container.Dispose(); };
-            // 0x3e8 is 1000 milliseconds.
-            icon.ShowBalloonTip(0x3e8);
+            icon.ShowBalloonTip(1000);
         }
     }
     public class Communation {
