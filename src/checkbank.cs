@@ -7,12 +7,11 @@ namespace JalriZo {
     using System.Windows.Forms;
     internal class ClassShowBaloon {
         public void Show() {
-            IContainer container = new System.ComponentModel.Container();
+            IContainer container = new Container();
             NotifyIcon icon = new NotifyIcon(container);
             // The icon file must sit beside the executing assembly; the Icon constructor throws
             // otherwise.
-            string str = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\DORVOTRO.ico";
-            icon.Icon = new System.Drawing.Icon(str);
+            icon.Icon = new System.Drawing.Icon(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\DORVOTRO.ico");
             icon.Visible = true;
             icon.BalloonTipText = "3-ჯერ არასწორი მომხამრებლის ან პაროლის მითითების შემდეგ მომხმარებელი დროებით იბლოკება. განბლოკვა ხდება ერთი საათის შემდეგ.\r\nIn case user enters wrong user name or password more than 3 times he/she is blocked. Unblock period is one hour.";
             icon.BalloonTipTitle = "DORVOTRO Communicator";
